@@ -1,7 +1,6 @@
 using Zalvotia.Ics.Production.Components;
 using Zalvotia.Ics.Production.Enums;
 using Zalvotia.Ics.Production.Inspections;
-using Zalvotia.Ics.ProjectManagement.Projects;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
