@@ -14,15 +14,15 @@ namespace Volo.Abp.Settings
     {
         public string Name { get; }
 
-        public string DefaultValue { get; set; }
+        public string DefaultValue { get; }
 
-        public LocalizableString DisplayName { get; set; }
+        public LocalizableString DisplayName { get; }
 
-        public LocalizableString Description { get; set; }
+        public LocalizableString Description { get; }
 
-        public bool IsVisibleToClients { get; set; }
+        public bool IsVisibleToClients { get; }
 
-        public bool IsInherited { get; set; }
+        public bool IsInherited { get; }
 
         public SettingDefinition(string name, string defaultValue, LocalizableString displayName,
             LocalizableString description, bool isVisibleToClients, bool isInherited)
