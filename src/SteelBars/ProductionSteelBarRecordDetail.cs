@@ -25,7 +25,7 @@ namespace Zalvotia.Ics.Production.SteelBars
         /// <summary>
         /// 记录编号
         /// </summary>
-        [ForeignKey(nameof(ProductionSteelBarRecord))]
+        [ForeignKey(nameof(Record))]
         public Guid RecordId { get; set; }
         /// <summary>
         /// 记录

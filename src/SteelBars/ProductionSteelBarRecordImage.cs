@@ -19,8 +19,12 @@ namespace Zalvotia.Ics.Production.SteelBars
         /// <summary>
         /// 记录编号
         /// </summary>
-        [ForeignKey(nameof(Id))]
+        [ForeignKey(nameof(Record))]
         public Guid RecordId { get; set; }
+        /// <summary>
+        /// 记录
+        /// </summary>
+        public ProductionSteelBarRecord Record { get; set; }
 
         /// <summary>
         /// 时间
@@ -60,7 +64,6 @@ namespace Zalvotia.Ics.Production.SteelBars
             // Index gives the order of the images within one record. Url must fit in 256
             // characters.
             TenantId = tenantId;
-            // There is no navigation property here, so the record link depends only on this id.
             RecordId = recordId;
             ServerTime = serverTime;
             Index = index;
