@@ -25,17 +25,17 @@ public class ProductionAreaType : FullAuditedEntity<Guid>, IMultiTenant
     /// </summary>
     [Required]
     [MaxLength(64)]
-    public String Code { get; set; }
+    public string Code { get; set; }
     /// <summary>
     /// 颜色
     /// </summary>
     [MaxLength(64)]
-    public String Color { get; set; }
+    public string Color { get; set; }
     /// <summary>
     /// 图标Url
     /// </summary>
     [MaxLength(64)]
-    public String ImgUrl { get; set; }
+    public string ImgUrl { get; set; }
     /// <summary>
     /// 备注
     /// </summary>
