@@ -37,12 +37,12 @@ public class ProductionInspectionFramework : FullAuditedEntity<Guid>, IMultiTena
     public string PositionQM { get; set; }//检验的位置
     public ProductionInspectionState? StateQM { get; set; }//检验的状态  
     [MaxLength(1024)]
-    public string? RemarkQM { get; set; }//备注
+    public string RemarkQM { get; set; }//备注
     //隐蔽工程
     public DateTime? RecordTimeZZ { get; set; }
     [MaxLength(256)]
     public string PositionZZ { get; set; }//检验的位置
     public ProductionInspectionState? StateZZ { get; set; }//检验的状态    
     [MaxLength(1024)]
-    public string? RemarkZZ { get; set; }//备注
+    public string RemarkZZ { get; set; }//备注
 }
