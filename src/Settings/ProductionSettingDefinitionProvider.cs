@@ -11,7 +11,7 @@ namespace Zalvotia.Ics.Production.Settings
             // Arguments after the texts are isVisibleToClients = false and isInherited = true, so
             // a tenant without its own value falls back to the host value. The default here is
             // "0".
-            context.Add(new SettingDefinition("Production.DefConsPos", 0.ToString(),
+            context.Add(new SettingDefinition("Production.DefConsPos", "0",
                 L("Setting:DefConsPosDisplayName"), L("Setting:DefConsPosDescription"), false, true));
             // An empty default means no preset value until a tenant sets one.
             context.Add(new SettingDefinition("Production.DefBetLev", "",
@@ -30,7 +30,7 @@ namespace Zalvotia.Ics.Production.Settings
                 "桥,projectId,projectName|梁板编号,no|梁型,straddleType|跨型,beamOrder|中心桩号,pile|预制梁长度,length|预制横坡,yzhp|首夹角小桩号,sjjxzh|首夹角大桩号,sjjdzh|县臂极值,xbjz",
                 L("Setting:ComponentFieldsDisplayName"), L("Setting:ComponentFieldsDescription"), true, true));
             // Visible to clients, default "1".
-            context.Add(new SettingDefinition("Production.DefaultComponentTableOrder", 1.ToString(),
+            context.Add(new SettingDefinition("Production.DefaultComponentTableOrder", "1",
                 L("Setting:DefaultComponentTableOrderDisplayName"), L("Setting:DefaultComponentTableOrderDescription"), true, true));
             // Visible to clients, empty by default.
             context.Add(new SettingDefinition("Production.ComponentExtraProperties", "",
