@@ -70,7 +70,7 @@ namespace Zalvotia.Ics.Production.Components
         /// <summary>
         /// 用途备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string Remark { get; set; }//用途备注
         /// <summary>
         /// 墩号
@@ -100,7 +100,7 @@ namespace Zalvotia.Ics.Production.Components
         public ExtraPropertyDictionary ExtraProperties { get; set; }//备用数据
         public bool IsPlan { get; set; }//计划编排-排单
         public DateTime? PlanTime { get; set; }//计划编排-排单时间
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string PlanRemark { get; set; }//排产备注
         /// <summary>
         /// PlanPedestalId is the pedestal chosen at scheduling time. PedestalId is the one the
@@ -134,7 +134,7 @@ namespace Zalvotia.Ics.Production.Components
 
         public bool IsInStorage { get; set; }
         public DateTime? InStorageTime { get; set; }
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string InStorageRemark { get; set; }
         public Guid? InStoragePedestalId { get; set; } //堆放台座
         public bool InStoragePedestalTop { get; set; } //是否堆放在台座顶部
@@ -142,11 +142,11 @@ namespace Zalvotia.Ics.Production.Components
         public string InStoragePosition { get; set; } //存梁区堆放地址
         public bool IsOutStoragePlan { get; set; }
         public DateTime? OutStoragePlanTime { get; set; }
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string OutStoragePlanRemark { get; set; }
         public bool IsOutStorage { get; set; }
         public DateTime? OutStorageTime { get; set; }
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string OutStorageRemark { get; set; }
 
         public bool IsBinding { get; set; }

@@ -45,7 +45,7 @@ public class ProductionComponentTypeInfo : FullAuditedEntity<Guid>, IMultiTenant
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)]
+    [MaxLength(ProductionDbProperties.MaxLength_Text)]
     public string Remark { get; set; }//备注
     /// <summary>
     /// 构件数量

@@ -22,7 +22,7 @@ public class ProductionArea : FullAuditedEntity<Guid>, IMultiTenant
     /// 名称
     /// </summary>
     [Required]
-    [MaxLength(256)]
+    [MaxLength(ProductionDbProperties.MaxLength_Name)]
     public string Name { get; set; }
     /// <summary>
     /// 位置
@@ -33,7 +33,7 @@ public class ProductionArea : FullAuditedEntity<Guid>, IMultiTenant
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)]
+    [MaxLength(ProductionDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
     /// <summary>

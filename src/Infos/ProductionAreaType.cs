@@ -18,13 +18,13 @@ public class ProductionAreaType : FullAuditedEntity<Guid>, IMultiTenant
     /// 名称
     /// </summary>
     [Required]
-    [MaxLength(256)]
+    [MaxLength(ProductionDbProperties.MaxLength_Name)]
     public string Name { get; set; }
     /// <summary>
     /// 代码
     /// </summary>
     [Required]
-    [MaxLength(64)]
+    [MaxLength(ProductionDbProperties.MaxLength_Code)]
     public string Code { get; set; }
     /// <summary>
     /// 颜色
@@ -39,7 +39,7 @@ public class ProductionAreaType : FullAuditedEntity<Guid>, IMultiTenant
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)]
+    [MaxLength(ProductionDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
     protected ProductionAreaType()

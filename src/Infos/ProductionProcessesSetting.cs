@@ -27,7 +27,7 @@ public class ProductionProcessesSetting : FullAuditedAggregateRoot<Guid>, IMulti
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)]
+    [MaxLength(ProductionDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
 

@@ -35,7 +35,7 @@ namespace Zalvotia.Ics.Production.Inspections
         /// <summary>
         /// 备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
         /// <summary>
         /// 实体化

@@ -29,20 +29,20 @@ public class ProductionInspectionFramework : FullAuditedEntity<Guid>, IMultiTena
     [MaxLength(256)]
     public string PositionRM { get; set; }//检验的位置
     public ProductionInspectionState StateRM { get; set; }//检验的状态 
-    [MaxLength(1024)]
+    [MaxLength(ProductionDbProperties.MaxLength_Text)]
     public string RemarkRM { get; set; }//备注
     //模具工程
     public DateTime? RecordTimeQM { get; set; }
     [MaxLength(256)]
     public string PositionQM { get; set; }//检验的位置
     public ProductionInspectionState? StateQM { get; set; }//检验的状态  
-    [MaxLength(1024)]
+    [MaxLength(ProductionDbProperties.MaxLength_Text)]
     public string RemarkQM { get; set; }//备注
     //隐蔽工程
     public DateTime? RecordTimeZZ { get; set; }
     [MaxLength(256)]
     public string PositionZZ { get; set; }//检验的位置
     public ProductionInspectionState? StateZZ { get; set; }//检验的状态    
-    [MaxLength(1024)]
+    [MaxLength(ProductionDbProperties.MaxLength_Text)]
     public string RemarkZZ { get; set; }//备注
 }

@@ -34,7 +34,7 @@ namespace Zalvotia.Ics.Production.Orders
         /// 编码
         /// </summary>
         [Required]
-        [MaxLength(64)]
+        [MaxLength(ProductionDbProperties.MaxLength_Code)]
         public string Code { get; set; }
         /// <summary>
         /// 下单时间
@@ -44,7 +44,7 @@ namespace Zalvotia.Ics.Production.Orders
         /// <summary>
         /// 备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
         /// <summary>
         /// 状态

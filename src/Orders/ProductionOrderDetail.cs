@@ -39,7 +39,7 @@ namespace Zalvotia.Ics.Production.Orders
         /// <summary>
         /// 备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
         /// <summary>
         /// 数量

@@ -22,12 +22,12 @@ namespace Zalvotia.Ics.Production.PouringOrders
         /// <summary>
         /// 名称 
         /// </summary>
-        [MaxLength(256)]
+        [MaxLength(ProductionDbProperties.MaxLength_Name)]
         public string Name { get; set; }
         /// <summary>
         /// 编码
         /// </summary>
-        [MaxLength(64)]
+        [MaxLength(ProductionDbProperties.MaxLength_Code)]
         public string Code { get; set; }
         /// <summary>
         /// 浇筑时间
@@ -78,7 +78,7 @@ namespace Zalvotia.Ics.Production.PouringOrders
         /// <summary>
         /// 备注
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string Remark { get; set; }
         /// <summary>
         /// 质量部审核状态
@@ -95,7 +95,7 @@ namespace Zalvotia.Ics.Production.PouringOrders
         /// <summary>
         /// 质量部审核意见
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string QualityRemark { get; set; }
         /// <summary>
         /// 安质部审核状态
@@ -116,7 +116,7 @@ namespace Zalvotia.Ics.Production.PouringOrders
         /// <summary>
         /// 安质部审核意见
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string SecurityRemark { get; set; }
         /// <summary>
         /// 拌和质检审核状态
@@ -125,12 +125,12 @@ namespace Zalvotia.Ics.Production.PouringOrders
         /// <summary>
         /// 拌和质检员名称
         /// </summary>
-        [MaxLength(256)]
+        [MaxLength(ProductionDbProperties.MaxLength_Name)]
         public string WorkerName { get; set; }
         /// <summary>
         /// 现场验收记录
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string Onsite { get; set; }
         /// <summary>
         /// 现场验收记录状态
@@ -139,7 +139,7 @@ namespace Zalvotia.Ics.Production.PouringOrders
         /// <summary>
         /// 坍落度
         /// </summary>
-        [MaxLength(1024)]
+        [MaxLength(ProductionDbProperties.MaxLength_Text)]
         public string Slump { get; set; }
         /// <summary>
         /// 坍落度状态
